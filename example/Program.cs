@@ -9,7 +9,6 @@ public static class Program
 
     public static void StartMenuScene()
     {
-        new GameObject("ADManager").AddComponent<ADManager>();
         menu = new GameObject("Menu").AddComponent<MenuHandler>();
         menu.menuPanel = new GameObject("menuPanel");
         menu.piaonModes = new GameObject("piaonModes");

@@ -17,6 +17,7 @@ public class InstrumentsManager : MonoBehaviour
 
     private void OnDisable()
     {
+        CancelInvoke();
         closeBtn.gameObject.SetActive(false);
         okBtn.gameObject.SetActive(false);
     }

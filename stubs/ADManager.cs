@@ -3,9 +3,8 @@ using UnityEngine;
 
 public class ADManager : MonoBehaviour
 {
-    public static ADManager _instance;
+    public static ADManager _instance = new();
 
-    void Awake() => _instance = this;
     void showInsert() => Console.WriteLine("interstitial shown");
 
     public void showVideo(Action success, Action fail)

@@ -15,8 +15,16 @@ public class Component
 
 public class MonoBehaviour : Component
 {
+    CancellationTokenSource invokes = new();
+
     public void Invoke(string method, float seconds) =>
-        Task.Delay((int)(seconds * 1000)).ContinueWith(_ => Call(this, method));
+        Task.Delay((int)(seconds * 1000)).ContinueWith(_ => Call(this, method), invokes.Token);
+
+    public void CancelInvoke()
+    {
+        invokes.Cancel();
+        invokes = new();
+    }
 }
 
 public class Transform : Component
@@ -43,7 +51,6 @@ public class GameObject
     {
         var component = new T { gameObject = this };
         components.Add(component);
-        if (activeSelf) Component.Call(component, "Awake");
         return component;
     }
 
